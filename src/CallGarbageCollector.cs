@@ -10,10 +10,11 @@ public class CallGarbageCollector : FsmStateAction
 	public override void Reset(){	}
 	
 	/// <summary>
-	/// Finishes immediately; entering this state has no other effect.
+	/// Runs a garbage collection, then finishes.
 	/// </summary>
 	public override void OnEnter()
 	{		
+		System.GC.Collect();
 		Finish();
 	}
 }

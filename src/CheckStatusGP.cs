@@ -28,6 +28,8 @@ public class CheckStatusGP : FsmStateAction
 	
 	public override void OnEnter()
 	{
+		CheckStatus();
+		
 		if (!everyFrame)
 		{
 			Finish();
@@ -35,7 +37,7 @@ public class CheckStatusGP : FsmStateAction
 	}
 	
 	/// <summary>
-	/// Sends logged only while the local user is authenticated; otherwise nothing is sent.
+	/// Sends logged while the local user is authenticated, otherwise notLogged.
 	/// </summary>
 	void CheckStatus()
 	{
@@ -46,6 +48,7 @@ public class CheckStatusGP : FsmStateAction
 			return;
 		}
 		
+		Fsm.Event(notLogged);
 
 	}
 

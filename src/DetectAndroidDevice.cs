@@ -19,8 +19,11 @@ public class DetectAndroidDevice : FsmStateAction
 	public override void OnEnter()
 	{
 		
-		// Sends isAndroid every time the state is entered, then finishes.
-		Fsm.Event(isAndroid);
+		// Sends isAndroid on Android, notAndroid on any other platform, then finishes.
+		if (Application.platform == RuntimePlatform.Android)
+			Fsm.Event(isAndroid);
+		else
+			Fsm.Event(notAndroid);
 		
 		Finish();
 	}

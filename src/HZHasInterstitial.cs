@@ -44,6 +44,11 @@ public class HZHasInterstitial : FsmStateAction
 		Fsm.Event(noAdtoShow);
 	}
 	
+	public override void OnUpdate()
+	{
+		CheckStatus();
+	}
+	
 	public override void OnExit()
 	{
 	}

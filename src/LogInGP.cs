@@ -10,10 +10,14 @@ public class LogInGP : FsmStateAction
 	public override void Reset() {	}
 
 	/// <summary>
-	/// Finishes without touching Social; StartGP is the action that authenticates.
+	/// Signs in and logs the result; Finish does not wait for the callback.
 	/// </summary>
 	public override void OnEnter()
 	{
+		Social.localUser.Authenticate((bool success) => {
+			Debug.Log("### GPLAY LOGGED: " + success);
+		});
+		
 		Finish();
 	}
 

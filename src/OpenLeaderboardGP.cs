@@ -22,6 +22,7 @@ public class OpenLeaderboardGP : FsmStateAction
 			
 			Social.ReportScore(mScore, boardID.Value, (bool success) => {
 				Debug.Log("## GPLAY REPORTED SCORE: " + success);
+				Social.ShowLeaderboardUI();
 			});
 			
 		} else {
@@ -36,6 +37,7 @@ public class OpenLeaderboardGP : FsmStateAction
 				// pending is the one reported. It is reported even when success is false.
 				Social.ReportScore(mScore, boardID.Value, (bool success1) => {
 					Debug.Log("## GPLAY REPORTED SCORE: " + success1);
+					Social.ShowLeaderboardUI();
 				});
 			});
 		}

@@ -14,11 +14,13 @@ public class PostScoreGP : FsmStateAction
 	public PostScoreGP ( ) { }
 
 	/// <summary>
-	/// Finishes without reading boardID or score.
+	/// Reports score to boardID and logs the result.
 	/// </summary>
 	public override void OnEnter()
 	{
-	
+		Social.ReportScore(score.Value, boardID.Value, (bool success) => {
+			Debug.Log("## GPLAY REPORTED SCORE: " + success);
+		});
 		
 		Finish();
 	}

@@ -107,10 +107,6 @@ public class WebServiceScriptControl : MonoBehaviour
 					Debug.Log("@@@ START_GP: " + FsmVariables.GlobalVariables.GetFsmInt("START_GP").Value);
 				}
 				
-				// After a successful parse WEBSERVICE_LOADED is broadcast here and again after the
-				// block, so listeners receive it twice.
-				PlayMakerFSM.BroadcastEvent("WEBSERVICE_LOADED");
-				
 			}
 			
 			PlayMakerFSM.BroadcastEvent("WEBSERVICE_LOADED");
