@@ -91,7 +91,18 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static int targetFrameRate = -1;
+		static int frameRate = -1;
+
+		public static int targetFrameRate
+		{
+			get => frameRate;
+			set
+			{
+				frameRate = value;
+				Console.WriteLine("[Application] target frame rate " + value);
+			}
+		}
+
 		public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
 	}
 
