@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using HutongGames.PlayMaker;
 using HutongGames.PlayMaker.Actions;
@@ -48,63 +49,67 @@ public class WebServiceScriptControl : MonoBehaviour
 			// broadcasts below.
 			if(response.status == 200)
 			{
-				// Declare string array to parse the database result.
-				string[] temp = response.Text.Split("*"[0]);
+				try {
+					// Declare string array to parse the database result.
+					string[] temp = response.Text.Split("*"[0]);
 				
-				// Cast the results.
-				int splash_ad = int.Parse(temp[0]);
-				// The reply must hold at least nine '*'-separated fields in this fixed order, for
-				// example "1*0*1*0*30*5.5*2*1*0"; fewer fields or a non-numeric field throws,
-				// which ends the coroutine before any global is assigned or any event is sent.
-				int game_over_ad = int.Parse(temp[1]);
-				int more_games = int.Parse(temp[2]);
-				int alt_ads = int.Parse(temp[3]);
-				// float.Parse uses the current culture, so a decimal point can be read differently
-				// on devices whose locale uses a comma.
-				float ad_timer = float.Parse(temp[4]);
-				float pillar_speed = float.Parse(temp[5]);
-				float pillar_spawn = float.Parse(temp[6]);
-				int show_banner = int.Parse(temp[7]);
-				int start_gp = int.Parse(temp[8]);
+					// Cast the results.
+					int splash_ad = int.Parse(temp[0]);
+					// The reply must hold at least nine '*'-separated fields in this fixed order, for
+					// example "1*0*1*0*30*5.5*2*1*0"; fewer fields or a non-numeric field throws before
+					// any global is assigned, and the error is logged and broadcast below.
+					int game_over_ad = int.Parse(temp[1]);
+					int more_games = int.Parse(temp[2]);
+					int alt_ads = int.Parse(temp[3]);
+					// The server writes a decimal point whatever the device's locale.
+					float ad_timer = float.Parse(temp[4], CultureInfo.InvariantCulture);
+					float pillar_speed = float.Parse(temp[5], CultureInfo.InvariantCulture);
+					float pillar_spawn = float.Parse(temp[6], CultureInfo.InvariantCulture);
+					int show_banner = int.Parse(temp[7]);
+					int start_gp = int.Parse(temp[8]);
 				
-				// Assign results to global PlayMaker values.
-				FsmVariables.GlobalVariables.GetFsmInt("SPLASH_AD").Value = splash_ad;
-				FsmVariables.GlobalVariables.GetFsmInt("GAME_OVER_AD").Value = game_over_ad;
-				FsmVariables.GlobalVariables.GetFsmInt("MORE_GAMES").Value = more_games;
-				FsmVariables.GlobalVariables.GetFsmInt("ALT_ADS").Value = alt_ads;
-				FsmVariables.GlobalVariables.GetFsmFloat("AD_TIMER").Value = ad_timer;
-				FsmVariables.GlobalVariables.GetFsmFloat("PILLAR_SPEED").Value = pillar_speed;
-				FsmVariables.GlobalVariables.GetFsmFloat("PILLAR_SPAWN").Value = pillar_spawn;
-				FsmVariables.GlobalVariables.GetFsmInt("SHOW_BANNER").Value = show_banner;
-				FsmVariables.GlobalVariables.GetFsmInt("START_GP").Value = start_gp;
+					// Assign results to global PlayMaker values.
+					FsmVariables.GlobalVariables.GetFsmInt("SPLASH_AD").Value = splash_ad;
+					FsmVariables.GlobalVariables.GetFsmInt("GAME_OVER_AD").Value = game_over_ad;
+					FsmVariables.GlobalVariables.GetFsmInt("MORE_GAMES").Value = more_games;
+					FsmVariables.GlobalVariables.GetFsmInt("ALT_ADS").Value = alt_ads;
+					FsmVariables.GlobalVariables.GetFsmFloat("AD_TIMER").Value = ad_timer;
+					FsmVariables.GlobalVariables.GetFsmFloat("PILLAR_SPEED").Value = pillar_speed;
+					FsmVariables.GlobalVariables.GetFsmFloat("PILLAR_SPAWN").Value = pillar_spawn;
+					FsmVariables.GlobalVariables.GetFsmInt("SHOW_BANNER").Value = show_banner;
+					FsmVariables.GlobalVariables.GetFsmInt("START_GP").Value = start_gp;
 				
-				// Perform debug logs to see the value assignment.
-				if(Debug.isDebugBuild) {
-					Debug.Log("@@@ ENABLE_SPLASH_AD: " + FsmVariables.GlobalVariables.GetFsmInt("SPLASH_AD").Value);
+					// Perform debug logs to see the value assignment.
+					if(Debug.isDebugBuild) {
+						Debug.Log("@@@ ENABLE_SPLASH_AD: " + FsmVariables.GlobalVariables.GetFsmInt("SPLASH_AD").Value);
+					}
+					if(Debug.isDebugBuild) {
+						Debug.Log("@@@ GAME_OVER_AD: " + FsmVariables.GlobalVariables.GetFsmInt("GAME_OVER_AD").Value);
+					}
+					if(Debug.isDebugBuild) {
+						Debug.Log("@@@ MORE_GAMES: " + FsmVariables.GlobalVariables.GetFsmInt("MORE_GAMES").Value);
+					}
+					if(Debug.isDebugBuild) {
+						Debug.Log("@@@ ALT_ADS: " + FsmVariables.GlobalVariables.GetFsmInt("ALT_ADS").Value);
+					}
+					if(Debug.isDebugBuild) {
+						Debug.Log("@@@ AD_TIMER: " + FsmVariables.GlobalVariables.GetFsmFloat("AD_TIMER").Value);
+					}
+					if(Debug.isDebugBuild) {
+						Debug.Log("@@@ PILLAR_SPEED: " + FsmVariables.GlobalVariables.GetFsmFloat("PILLAR_SPEED").Value);
+					}
+					if(Debug.isDebugBuild) {
+						Debug.Log("@@@ PILLAR_SPAWN: " + FsmVariables.GlobalVariables.GetFsmFloat("PILLAR_SPAWN").Value);
+					}
+					if(Debug.isDebugBuild) {
+						Debug.Log("@@@ SHOW_BANNER: " + FsmVariables.GlobalVariables.GetFsmInt("SHOW_BANNER").Value);
+					}
+					if(Debug.isDebugBuild) {
+						Debug.Log("@@@ START_GP: " + FsmVariables.GlobalVariables.GetFsmInt("START_GP").Value);
+					}
 				}
-				if(Debug.isDebugBuild) {
-					Debug.Log("@@@ GAME_OVER_AD: " + FsmVariables.GlobalVariables.GetFsmInt("GAME_OVER_AD").Value);
-				}
-				if(Debug.isDebugBuild) {
-					Debug.Log("@@@ MORE_GAMES: " + FsmVariables.GlobalVariables.GetFsmInt("MORE_GAMES").Value);
-				}
-				if(Debug.isDebugBuild) {
-					Debug.Log("@@@ ALT_ADS: " + FsmVariables.GlobalVariables.GetFsmInt("ALT_ADS").Value);
-				}
-				if(Debug.isDebugBuild) {
-					Debug.Log("@@@ AD_TIMER: " + FsmVariables.GlobalVariables.GetFsmFloat("AD_TIMER").Value);
-				}
-				if(Debug.isDebugBuild) {
-					Debug.Log("@@@ PILLAR_SPEED: " + FsmVariables.GlobalVariables.GetFsmFloat("PILLAR_SPEED").Value);
-				}
-				if(Debug.isDebugBuild) {
-					Debug.Log("@@@ PILLAR_SPAWN: " + FsmVariables.GlobalVariables.GetFsmFloat("PILLAR_SPAWN").Value);
-				}
-				if(Debug.isDebugBuild) {
-					Debug.Log("@@@ SHOW_BANNER: " + FsmVariables.GlobalVariables.GetFsmInt("SHOW_BANNER").Value);
-				}
-				if(Debug.isDebugBuild) {
-					Debug.Log("@@@ START_GP: " + FsmVariables.GlobalVariables.GetFsmInt("START_GP").Value);
+				catch(Exception e) {
+					Debug.LogError("PARSE ERROR: "+e.Message);
 				}
 				
 			}

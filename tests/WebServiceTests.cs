@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -19,16 +20,32 @@ public class WebServiceTests : Scene
 	}
 
 	[Fact]
-	public void TheSettingsSetTheGlobalsAndAreBroadcastOnce()
+	public void TheSettingsSetTheGlobalsInAnyLocaleAndAreBroadcastOnce()
 	{
 		var file = Path.GetTempFileName();
 		File.WriteAllText(file, "1*0*1*0*30*5.5*2*1*0");
+		var culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 
-		InitWebService(SettingsServer.Start(0, file));
+		try { InitWebService(SettingsServer.Start(0, file)); }
+		finally { CultureInfo.CurrentCulture = culture; }
 
 		var globals = FsmVariables.GlobalVariables;
 		Assert.Equal(new[] { 1, 0, 1, 0, 1, 0 }, new[] { "SPLASH_AD", "GAME_OVER_AD", "MORE_GAMES", "ALT_ADS", "SHOW_BANNER", "START_GP" }.Select(name => globals.GetFsmInt(name).Value));
 		Assert.Equal(new[] { 30f, 5.5f, 2f }, new[] { "AD_TIMER", "PILLAR_SPEED", "PILLAR_SPAWN" }.Select(name => globals.GetFsmFloat(name).Value));
+	}
+
+	[Fact]
+	public void TooFewFieldsLeaveTheGlobalsAndAreBroadcastOnce()
+	{
+		var file = Path.GetTempFileName();
+		File.WriteAllText(file, "1*0*1");
+		FsmVariables.GlobalVariables.GetFsmInt("SPLASH_AD").Value = 7;
+
+		InitWebService(SettingsServer.Start(0, file));
+
+		Assert.Contains("PARSE ERROR", output.ToString());
+		Assert.Equal(7, FsmVariables.GlobalVariables.GetFsmInt("SPLASH_AD").Value);
 	}
 
 	[Fact]
