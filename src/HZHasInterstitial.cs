@@ -25,7 +25,7 @@ public class HZHasInterstitial : FsmStateAction
 		// noAdtoShow.
 		CheckStatus();
 		
-		if (!(everyFrame))
+		if (!everyFrame)
 		{
 			Finish();
 		}
@@ -33,7 +33,7 @@ public class HZHasInterstitial : FsmStateAction
 	
 	void CheckStatus()
 	{
-		if ((Heyzap.HZInterstitialAd.isAvailable()))
+		if (Heyzap.HZInterstitialAd.isAvailable())
 		{
 			Debug.Log("@@ HAS HZ interstitial to show :)");
 			Fsm.Event(haveAdtoShow);

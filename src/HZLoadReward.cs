@@ -11,7 +11,7 @@ public class HZLoadReward : FsmStateAction
 	{
 		// Fetches only while no rewarded ad is ready, so entering again does not request a second
 		// one.
-		if (!(Heyzap.HZIncentivizedAd.IsAvailable()))
+		if (!Heyzap.HZIncentivizedAd.IsAvailable())
 		{
 			UnityEngine.Debug.Log("@@@@@@ Heyzap Load Reward");
 			Heyzap.HZIncentivizedAd.Fetch();

@@ -24,7 +24,7 @@ public class RateGameRated : FsmStateAction
 	{
 		CheckStatus();
 		
-		if (!(everyFrame))
+		if (!everyFrame)
 		{
 			Finish();
 		}
