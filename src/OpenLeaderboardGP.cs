@@ -35,8 +35,8 @@ public class OpenLeaderboardGP : FsmStateAction
 				
 				// The score is read inside the callback, so a value saved while sign-in was
 				// pending is the one reported. It is reported even when success is false.
-				Social.ReportScore(mScore, boardID.Value, (bool success1) => {
-					Debug.Log("## GPLAY REPORTED SCORE: " + success1);
+				Social.ReportScore(mScore, boardID.Value, (bool reported) => {
+					Debug.Log("## GPLAY REPORTED SCORE: " + reported);
 					Social.ShowLeaderboardUI();
 				});
 			});

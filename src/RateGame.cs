@@ -12,9 +12,7 @@ public class RateGame : FsmStateAction
 	public override void OnEnter()
 	{
 		
-		bool ratedThisV;
-		
-		ratedThisV = UniRate.Instance.ratedThisVersion;
+		bool ratedThisV = UniRate.Instance.ratedThisVersion;
 		
 		
 		Debug.Log("RATED: " + ratedThisV);

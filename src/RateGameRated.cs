@@ -32,9 +32,7 @@ public class RateGameRated : FsmStateAction
 	
 	void CheckStatus()
 	{
-		bool ratedThisV;
-		
-		ratedThisV = UniRate.Instance.ratedThisVersion;
+		bool ratedThisV = UniRate.Instance.ratedThisVersion;
 		
 		
 		Debug.Log("RATED: " + ratedThisV);
